@@ -51,6 +51,7 @@ public class TitleScreenExit : MonoBehaviour
 	    Debug.Log("We are hitting the start game button");
 	    (GetComponent("SpriteRenderer") as SpriteRenderer).sprite = down;
 	    wasPressed = true;
+	    Application.Quit();
 	  }
 	}
 	
