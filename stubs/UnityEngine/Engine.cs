@@ -87,7 +87,7 @@ namespace UnityEngine
 	{
 		// Finds <path>.png under Assets/Resources beside the program and gives a Sprite named after
 		// the file; null where there is none.
-		public static Object Load(string path, Type systemTypeInstance)
+		public static Object Load(string path, Type type)
 		{
 			string file = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path + ".png");
 			if(!File.Exists(file)) {

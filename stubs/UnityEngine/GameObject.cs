@@ -97,7 +97,7 @@ namespace UnityEngine
 		// does for Start, Update, OnTriggerEnter2D and the other messages.
 		public void SendMessage(string methodName, object value)
 		{
-			foreach(Component component in _components.ToArray()) {
+			foreach(Component component in _components) {
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if(method != null) {
 					method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value });
