@@ -129,9 +129,6 @@ namespace UnityEngine
 			get {
 				return _gameObject.name;
 			}
-			set {
-				_gameObject.name = value;
-			}
 		}
 
 		public Component GetComponent(string type)
