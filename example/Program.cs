@@ -112,11 +112,14 @@ public static class Program
 		return button;
 	}
 
-	// Left button pressed on the object for one frame.
+	// Left button pressed on the object for one frame, then released on it the next.
 	private static void Click(GameObject button)
 	{
 		Input.PressMouseButton(0);
 		button.SendMessage("OnMouseDown");
+		Input.EndFrame();
+		Input.ReleaseMouseButton(0);
+		button.SendMessage("OnMouseUp");
 		Input.EndFrame();
 	}
 
