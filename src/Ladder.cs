@@ -51,16 +51,17 @@ public class Ladder : PhysicsScriptBase {
 				game.ChangeLayer(10, false);
 			}
 
+			int layer = game.Layer;
 			if(Input.GetKey(KeyCode.Z)) {
 				Debug.Log("UP");
 				// Climbing only works from the lower layer and descending only from the upper, so
 				// holding both keys moves at most one step per frame.
-				if(game.Layer == LowerLevelIndex) {
+				if(layer == LowerLevelIndex) {
 					game.ChangeLayer(+1, true);
 				}
 			} if(Input.GetKey(KeyCode.C)) {
 				Debug.Log("DOWN");
-				if(game.Layer == LowerLevelIndex + 1) {
+				if(layer == LowerLevelIndex + 1) {
 					game.ChangeLayer(-1, true);
 				}
 			}
