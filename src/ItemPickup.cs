@@ -45,9 +45,9 @@ public class ItemPickup : MonoBehaviour
       gameManager.Game.Player.PickupItem(new Gloves());
       
       // Body is the object whose name is this one minus its last five characters.
-      GameObject enemy = GameObject.Find(gameObject.name.Substring(0, gameObject.name.Length-5));
+      GameObject body = GameObject.Find(gameObject.name.Substring(0, gameObject.name.Length-5));
       Destroy(gameObject); //Destroy collider
-      Destroy(enemy); //Destroy body
+      Destroy(body); //Destroy body
     }    
   }
 }
