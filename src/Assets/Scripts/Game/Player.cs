@@ -62,7 +62,7 @@ namespace Assets.Scripts.Game
 				Debug.Log("Could not find game!! ");
 			}
 			// Indices outside 0 to 4 leave the tint white.
-			Color color = new Color(1,1,1);
+			Color color = Color.white;
 			if(cAbility.Color==0) {
 			  color = gManager.color0;
 			}
